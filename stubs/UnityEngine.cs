@@ -203,7 +203,7 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime, params GameObject[] scene)
         {
             Time.deltaTime = deltaTime;
-            foreach (GameObject gameObject in scene.Where(gameObject => gameObject.active))
+            foreach (GameObject gameObject in scene.Where(candidate => candidate.active))
             {
                 foreach (MonoBehaviour script in gameObject.components.OfType<MonoBehaviour>().ToArray())
                 {
