@@ -5,14 +5,14 @@ using UnityEngine;
 /// </summary>
 public class MyDistanceToDelete : MonoBehaviour
 {
-    private float distane;
+    private float distance;
     public int tedadObject;
     private int i;
     public float distaneToDelete;
     public GameObject[] obj;
     void Start()
     {
-        distane = Vector3.Distance(transform.position, obj[i].transform.position);
+        distance = Vector3.Distance(transform.position, obj[i].transform.position);
     }
     void Update()
     {
@@ -21,7 +21,7 @@ public class MyDistanceToDelete : MonoBehaviour
         {
             i = 0;
         }
-        if (distane > distaneToDelete)
+        if (distance > distaneToDelete)
         {
             obj[i].SetActive(false);
             i += 1;
@@ -29,10 +29,10 @@ public class MyDistanceToDelete : MonoBehaviour
             {
                 i = 0;
             }
-            distane = Vector3.Distance(transform.position, obj[i].transform.position);
+            distance = Vector3.Distance(transform.position, obj[i].transform.position);
         }
         // This check sees the distance just computed above, so one frame can handle two objects.
-        if (distane < distaneToDelete)
+        if (distance < distaneToDelete)
         {
             obj[i].SetActive(true);
             i += 1;
@@ -40,7 +40,7 @@ public class MyDistanceToDelete : MonoBehaviour
             {
                 i = 0;
             }
-            distane = Vector3.Distance(transform.position, obj[i].transform.position);
+            distance = Vector3.Distance(transform.position, obj[i].transform.position);
         }
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class bo : MonoBehaviour {
     public GameObject[] obj;
-    private float distane;
+    private float distance;
     /// <summary>
     /// Must not exceed obj.Length; only the first tedadObject entries are cycled.
     /// </summary>
@@ -13,7 +13,7 @@ public class bo : MonoBehaviour {
 
     void Start()
     {
-        distane = Vector3.Distance(transform.position, obj[i].transform.position);
+        distance = Vector3.Distance(transform.position, obj[i].transform.position);
     }
     
     void Update()
@@ -23,7 +23,7 @@ public class bo : MonoBehaviour {
             i = 0;
         }
 
-        if (distane > distaneToDelete)
+        if (distance > distaneToDelete)
         {
             obj[i].SetActive(false);
             i = i + 1;
@@ -33,9 +33,9 @@ public class bo : MonoBehaviour {
             }
             // Measured now, so the nearer check below can handle the next object in this same
             // frame.
-            distane = Vector3.Distance(transform.position, obj[i].transform.position);
+            distance = Vector3.Distance(transform.position, obj[i].transform.position);
         }
-        if (distane < distaneToDelete)
+        if (distance < distaneToDelete)
         {
             obj[i].SetActive(true);
             i = i + 1;
@@ -43,7 +43,7 @@ public class bo : MonoBehaviour {
             {
                 i = 0;
             }
-            distane = Vector3.Distance(transform.position, obj[i].transform.position);
+            distance = Vector3.Distance(transform.position, obj[i].transform.position);
         }
     }
 }
