@@ -18,11 +18,11 @@ public class MyNextLevel : MonoBehaviour
         Timer -= Time.deltaTime;
         if (Timer <= 0)
         {
-            MyTime();
+            LoadNextLevel();
         }
     }
 
-    void MyTime()
+    void LoadNextLevel()
     {
         SceneManager.LoadScene(SceneNAme);
     }
